@@ -22,7 +22,7 @@ namespace ETALib.Tests
         {
             var got = Wire(new SubmitSymptomsRequest
             {
-                Alert = new Alert { Code = 65535, Title = "Note", Message = "Check", Level = "warn", Sticky = true },
+                Alert = new Alert { Code = ushort.MaxValue, Title = "Note", Message = "Check", Level = "warn", Sticky = true },
                 Guid = Guid.NewGuid(),
                 Symptoms = new List<ClarifiedSymptom>
                 {
@@ -48,7 +48,7 @@ namespace ETALib.Tests
             Assert.Equal(short.MaxValue, got.Depth);
             Assert.True(got.UseParentalRelations);
             Assert.Equal("since Monday", got.FreeText);
-            Assert.Equal((ushort)65535, got.Alert.Code);
+            Assert.Equal(ushort.MaxValue, got.Alert.Code);
         }
 
         [Fact]
